@@ -3,7 +3,6 @@ using System.IO;
 using System.Speech;
 using System.Speech.Recognition;
 using System.Speech.Synthesis;
-using System.Speech.Synthesis.TtsEngine;
 using System.Reflection;
 using System.Text;
 using System.Net;
