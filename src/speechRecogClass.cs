@@ -934,6 +934,11 @@ namespace Speech_Recog_Test
             return newArray;
         }
 
+        public static readonly string[] moods = { "mellow", "sad", "relaxing", "sexy", "upbeat", "romantic", "happy", "dark",
+                                 "cool", "melancholy", "funny", "angry", "political", "aggressive", "powerful",
+                                 "emotional", "soft", "energetic", "calm", "depressing", "comedic", "sinister", 
+                                 "creepy", "groovy", "jazzy", "romantic","inspirational", "chill", "fun" };
+
         /// <summary>
         /// Produces one command phrase per mood in one of five sentence forms. Types 3 and 5 build
         /// the same text, and any type other than 1 to 4 gets form 5. "romantic" appears twice in
@@ -941,11 +946,6 @@ namespace Speech_Recog_Test
         /// </summary>
         public static string[] getMoodCommandString(int type)
         {
-
-            string[] moods = { "mellow", "sad", "relaxing", "sexy", "upbeat", "romantic", "happy", "dark",
-                                 "cool", "melancholy", "funny", "angry", "political", "aggressive", "powerful",
-                                 "emotional", "soft", "energetic", "calm", "depressing", "comedic", "sinister", 
-                                 "creepy", "groovy", "jazzy", "romantic","inspirational", "chill", "fun" };
 
             string[] moodCommand = new string[moods.Count()];
             string[] moodCommand2 = new string[moods.Count()];
