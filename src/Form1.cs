@@ -147,6 +147,7 @@ namespace Speech_Recog_Test
                 }
                 while (count > 0);
                 string returnStatus = sb.ToString();
+                response.Close();
                 
 
                 
@@ -198,6 +199,7 @@ namespace Speech_Recog_Test
                 }
                 while (count > 0);
                 string returnStatus = sb.ToString();
+                response.Close();
 
 
 
@@ -478,6 +480,7 @@ namespace Speech_Recog_Test
             humidity = humidity.Substring(26);
             humidity = humidity.Replace("\" />", "");
             returnString = returnString + " with " + humidity + " humidity";
+            response.Close();
 
 
 
@@ -564,6 +567,7 @@ namespace Speech_Recog_Test
                 int high_c = Convert.ToInt32(high);
                 returnString = returnString + " with a low of " + low_c.ToString() + " and a high of " + high_c.ToString() + " degrees Fahrenheit\n";
             }
+            response.Close();
 
 
 
@@ -613,6 +617,7 @@ namespace Speech_Recog_Test
             if (reader != null)
             {
                 reader.Close();
+                response.Close();
             }
 
             return t;

@@ -65,6 +65,7 @@ namespace Speech_Recog_Test
                     } while (count > 0);
 
                     string result = sb.ToString();
+                    sdfg.Close();
 
                     say(result);
                     
