@@ -134,8 +134,8 @@ namespace Speech_Recog_Test
         /// <summary>
         /// Routes a command by keyword. The order of the checks matters because they use Contains:
         /// "stop"/"pause" is tested first, so "stop playing music" pauses instead of falling
-        /// through to the media branch, and "unpause" is caught by the "pause" test before the
-        /// resume branch. Anything unmatched is treated as a music request.
+        /// through to the media branch; "unpause" is left to the resume branch. Anything unmatched
+        /// is treated as a music request.
         /// </summary>
         public void handleVoiceInput(string sayString)
         {
@@ -146,7 +146,7 @@ namespace Speech_Recog_Test
                     ////////////////
                     ///Stop Music///
                     ////////////////
-                    if ((sayString.Contains("stop")) || sayString.Contains("pause"))
+                    if ((sayString.Contains("stop")) || (sayString.Contains("pause") && !sayString.Contains("unpause")))
                     {
                         
                         Program.playMusic = false;
@@ -162,7 +162,7 @@ namespace Speech_Recog_Test
                     ///Shutdown///
                     //////////////
                     else if (sayString.Contains("lock") || sayString.Contains("sleep") || sayString.Contains("hibernate") || sayString.Contains("restart")
-                        || sayString.Contains("reboot") || sayString.Contains("shutdown") || sayString.Contains("turn off computer"))
+                        || sayString.Contains("reboot") || sayString.Contains("shutdown") || sayString.Contains("turn off"))
                     {
                         if (confirm() == true)
                         {
@@ -187,7 +187,7 @@ namespace Speech_Recog_Test
                     /////////////////
                     ///Load Program///
                     /////////////////
-                    else if (sayString.Contains("load"))
+                    else if (sayString.Contains("load") || sayString.Contains("start"))
                     {
                         handleLoads(sayString);
 
@@ -313,7 +313,7 @@ namespace Speech_Recog_Test
 
             }
 
-            else if (sayString.Contains("shutdown") || sayString.Contains("turn off computer"))
+            else if (sayString.Contains("shutdown") || sayString.Contains("turn off"))
             {
 
 
@@ -437,7 +437,7 @@ namespace Speech_Recog_Test
 
         /// <summary>
         /// Builds a 12-hour clock. For example 13:05 becomes "1:05P.M." and 12:40 becomes
-        /// "12:40P.M."; hour 0 stays 0, so 00:15 is spoken as "0:15A.M.". Minutes below 10 get a
+        /// "12:40P.M."; hour 0 becomes 12, so 00:15 is spoken as "12:15A.M.". Minutes below 10 get a
         /// leading zero.
         /// </summary>
         public void handleTime(string sayString)
@@ -458,6 +458,10 @@ namespace Speech_Recog_Test
             else
             {
                 AMOrPM = "A.M.";
+                if (hours == 0)
+                {
+                    hours = 12;
+                }
             }
             if (d.TimeOfDay.Minutes < 10)
             {
@@ -889,9 +893,8 @@ namespace Speech_Recog_Test
                 Thread.Sleep(5000);
                 Program.embeddedPlayer.controls.play();
             }
-            // currentMedia can be null when the playlist is empty, and reading .name would then
-            // throw.
-            if (Program.embeddedPlayer.currentMedia.name != "")
+            // currentMedia is null when the playlist is empty.
+            if (Program.embeddedPlayer.currentMedia != null && Program.embeddedPlayer.currentMedia.name != "")
             {
                 return Program.embeddedPlayer.currentMedia.name;
             }
@@ -1362,7 +1365,7 @@ namespace Speech_Recog_Test
         /// <summary>
         /// This event runs once the computer has finished speaking, once the computer has finished speaking the music resumes
         /// </summary>
-        private void MySpeakCompleted(Object sender, SpeakCompletedEventArgs e)
+        private static void MySpeakCompleted(Object sender, SpeakCompletedEventArgs e)
         {
             if (Program.playMusic == true)
             {
@@ -1390,9 +1393,8 @@ namespace Speech_Recog_Test
 
             Program.speaker.SpeakAsync(sayThis);
 
-            // A new handler is added on every call and none is removed, so after n calls one
-            // SpeakCompleted raises MySpeakCompleted n times. play() is called repeatedly while
-            // playMusic is true.
+            // The handler is removed before it is added, so the speaker holds it once.
+            Program.speaker.SpeakCompleted -= new EventHandler<SpeakCompletedEventArgs>(MySpeakCompleted);
             Program.speaker.SpeakCompleted += new EventHandler<SpeakCompletedEventArgs>(MySpeakCompleted);
 
             //show user what is being said
