@@ -194,11 +194,15 @@ namespace System.Speech.Recognition
         {
             string line;
             TimeSpan wait = InitialSilenceTimeout > TimeSpan.Zero ? InitialSilenceTimeout : Timeout.InfiniteTimeSpan;
-            if (!input.TryTake(out line, wait) || Words(line).Length == 0)
+            if (!input.TryTake(out line, wait))
             {
                 return null;
             }
             string[] heard = Words(line);
+            if (heard.Length == 0)
+            {
+                return null;
+            }
             List<string> phrases = grammars.SelectMany(grammar => grammar.builder.Phrases()).Distinct().ToList();
             foreach (string phrase in phrases)
             {

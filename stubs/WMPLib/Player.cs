@@ -255,6 +255,11 @@ namespace WMPLib
             get { return fields[0]; }
         }
 
+        static int Column(string attribute)
+        {
+            return Array.FindIndex(columns, known => known.Equals(attribute, StringComparison.OrdinalIgnoreCase));
+        }
+
         /// <summary>Every song is audio; an attribute the library has no column for is empty.</summary>
         public string getItemInfo(string bstrItemName)
         {
@@ -262,14 +267,14 @@ namespace WMPLib
             {
                 return "audio";
             }
-            int column = Array.FindIndex(columns, known => known.Equals(bstrItemName, StringComparison.OrdinalIgnoreCase));
+            int column = Column(bstrItemName);
             return column < 0 ? "" : fields[column];
         }
 
         /// <summary>Writes the value back to this song's line of the library file.</summary>
         public void setItemInfo(string bstrItemName, string bstrVal)
         {
-            fields[Array.FindIndex(columns, known => known.Equals(bstrItemName, StringComparison.OrdinalIgnoreCase))] = bstrVal;
+            fields[Column(bstrItemName)] = bstrVal;
             List<string> lines = File.ReadAllLines(library).ToList();
             int index = lines.IndexOf(line);
             line = string.Join("\t", fields);
