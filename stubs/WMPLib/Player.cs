@@ -133,7 +133,16 @@ namespace WMPLib
             {
                 return;
             }
-            player.position = player.settings.shuffle ? player.random.Next(player.playlist.count) : (player.position + 1) % player.playlist.count;
+            if (player.settings.shuffle && player.playlist.count > 1)
+            {
+                // A shuffle moves to another song: one of the others, chosen at random.
+                int other = player.random.Next(player.playlist.count - 1);
+                player.position = other < player.position ? other : other + 1;
+            }
+            else
+            {
+                player.position = (player.position + 1) % player.playlist.count;
+            }
             player.started = true;
             player.Report("Next song:");
         }
