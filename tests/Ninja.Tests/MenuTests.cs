@@ -106,5 +106,12 @@ namespace Ninja.Tests
                 Settings.Default.FacebookEnabled = true;
             }
         }
+
+        [Fact]
+        public void TrainMenuStartsTheControlPanelAndNinjaStaysOpen()
+        {
+            // Process.Start throws where no control.exe is on PATH; the stand-in's own line goes past the fixture.
+            Assert.Same(ninja.Form, ninja.OpenFromMenu<Form1>("Preferences", "Train Ninja to Better Understand You"));
+        }
     }
 }

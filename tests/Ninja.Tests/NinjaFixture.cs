@@ -25,6 +25,7 @@ namespace Ninja.Tests
         readonly BlockingCollection<string> typed = new BlockingCollection<string>();
         readonly BlockingCollection<string> spoken = new BlockingCollection<string>();
         readonly BlockingCollection<string> played = new BlockingCollection<string>();
+        readonly BlockingCollection<string> power = new BlockingCollection<string>();
 
         readonly string scratch;
 
@@ -81,6 +82,14 @@ namespace Ninja.Tests
         {
             string text;
             spoken.TryTake(out text, TimeSpan.FromSeconds(seconds));
+            return text;
+        }
+
+        /// <summary>The next line of the System.Management stand-in within that many seconds, else null.</summary>
+        public string Power(int seconds = 30)
+        {
+            string text;
+            power.TryTake(out text, TimeSpan.FromSeconds(seconds));
             return text;
         }
 
@@ -159,6 +168,10 @@ namespace Ninja.Tests
                 else if (text.StartsWith("[player] "))
                 {
                     fixture.played.Add(text.Substring("[player] ".Length));
+                }
+                else if (text.StartsWith("[power] "))
+                {
+                    fixture.power.Add(text.Substring("[power] ".Length));
                 }
             }
         }

@@ -8,6 +8,7 @@ namespace Ninja.Tests
     public class VoiceTests
     {
         const string Clock = @"^The current time is: (1[0-2]|[1-9]):[0-5][0-9][AP]\.M\.$";
+        const string Confirm = "Please confirm that you want to do this";
         const string WhatKind = "What type of music do you want me to play? Should I play everything, or a specific genre, artist or album ?";
 
         readonly NinjaFixture ninja;
@@ -179,17 +180,29 @@ namespace Ninja.Tests
         public void PowerCommandsWaitForASpokenYes()
         {
             ninja.Say("Ninja turn off my computer");
-            Assert.Equal("Please confirm that you want to do this", ninja.Spoken());
+            Assert.Equal(Confirm, ninja.Spoken());
             ninja.Say("no");
-            // Mono's SetSuspendState does nothing, so a yes to sleep leaves Ninja listening.
-            ninja.Say("Ninja put computer to sleep");
-            Assert.Equal("Please confirm that you want to do this", ninja.Spoken());
+            ninja.Say("Ninja what time is it");
+            Assert.Matches(Clock, ninja.Spoken());
+            Assert.Null(ninja.Power(0));
+
+            // The user32 stand-in prints past the fixture: Ninja answering after it shows that the lock reached it.
+            ninja.Say("Ninja lock computer");
+            Assert.Equal(Confirm, ninja.Spoken());
             ninja.Say("yes");
             ninja.Say("Ninja what time is it");
             Assert.Matches(Clock, ninja.Spoken());
 
-            // "turn off my computer" reaches Win32Shutdown, which Mono's System.Management does not implement.
-            Assert.Throws<NotImplementedException>(() => new speechRecogClass().handleShutdown("turn off my computer"));
+            ninja.Say("Ninja restart computer");
+            Assert.Equal(Confirm, ninja.Spoken());
+            ninja.Say("yes");
+            Assert.Equal("Win32Shutdown: restart (Flags 2)", ninja.Power());
+            ninja.Say("Ninja turn off my computer");
+            Assert.Equal(Confirm, ninja.Spoken());
+            ninja.Say("yes");
+            Assert.Equal("Win32Shutdown: shut down (Flags 1)", ninja.Power());
+            ninja.Say("Ninja what time is it");
+            Assert.Matches(Clock, ninja.Spoken());
         }
 
         [Fact]
