@@ -80,16 +80,19 @@ namespace Ninja.Tests
         /// <summary>The next text spoken within that many seconds, else null.</summary>
         public string Spoken(int seconds = 30)
         {
-            string text;
-            spoken.TryTake(out text, TimeSpan.FromSeconds(seconds));
-            return text;
+            return Next(spoken, seconds);
         }
 
         /// <summary>The next line of the System.Management stand-in within that many seconds, else null.</summary>
         public string Power(int seconds = 30)
         {
+            return Next(power, seconds);
+        }
+
+        static string Next(BlockingCollection<string> lines, int seconds)
+        {
             string text;
-            power.TryTake(out text, TimeSpan.FromSeconds(seconds));
+            lines.TryTake(out text, TimeSpan.FromSeconds(seconds));
             return text;
         }
 
