@@ -708,7 +708,7 @@ namespace Speech_Recog_Test
             //in this case, updates to the status window
           
             
-                Form1 formOpen = Form.ActiveForm as Form1;
+                Form1 formOpen = Application.OpenForms.OfType<Form1>().FirstOrDefault();
                 if (formOpen != null)
                 {
                     

@@ -1401,9 +1401,9 @@ namespace Speech_Recog_Test
             Program.guiMessage = sayThis + "\n";
 
             Form1 q;
-            // Form.ActiveForm is null when the application is not focused, and then the on-screen
-            // text is not refreshed.
-            q = Form.ActiveForm as Form1;
+            // The main window is found among the open forms, so its text is refreshed even when
+            // another window has the focus.
+            q = Application.OpenForms.OfType<Form1>().FirstOrDefault();
             if (q != null)
             {
                 // updateGui is only invoked when the call comes from a thread other than the

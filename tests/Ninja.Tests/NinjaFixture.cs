@@ -89,18 +89,40 @@ namespace Ninja.Tests
             return Next(power, seconds);
         }
 
+        /// <summary>Whether Form1's output window shows the text within 30 s.</summary>
+        public bool Shows(string text)
+        {
+            return Until(30, () => Form.testoutput.Text.Contains(text));
+        }
+
         static string Next(BlockingCollection<string> lines, int seconds)
         {
-            string text;
-            lines.TryTake(out text, TimeSpan.FromSeconds(seconds));
+            string text = null;
+            Until(seconds, () => lines.TryTake(out text, 50));
             return text;
+        }
+
+        /// <summary>
+        /// Waits up to that many seconds for done to hold, handling the window's messages meanwhile, as
+        /// Application.Run does: Ninja's threads write to the window through Invoke, which waits for them.
+        /// </summary>
+        static bool Until(int seconds, Func<bool> done)
+        {
+            DateTime end = DateTime.UtcNow.AddSeconds(seconds);
+            bool held;
+            while (!(held = done()) && DateTime.UtcNow < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            return held;
         }
 
         /// <summary>Waits up to 30 s for the player to print a line that starts so, and returns it.</summary>
         public string Played(string start)
         {
             string line;
-            while (played.TryTake(out line, TimeSpan.FromSeconds(30)))
+            while ((line = Next(played, 30)) != null)
             {
                 if (line.StartsWith(start))
                 {

@@ -71,6 +71,8 @@ namespace Ninja.Tests
             // The checker then speaks the shipped items again, since none of them is the newest it knew.
             Assert.Equal("Sam commented on your photo.", ninja.Spoken());
             Assert.Equal("Alex likes your status.", ninja.Spoken());
+            // No window manager runs here, so no form is the active one: the window is found all the same.
+            Assert.True(ninja.Shows("Robin tagged you in a post."));
         }
 
         [Fact]

@@ -32,7 +32,9 @@ namespace Ninja.Tests
             Assert.Matches(Clock, ninja.Spoken());
 
             ninja.Say("Ninja what time is it");
-            Assert.Matches(Clock, ninja.Spoken());
+            string time = ninja.Spoken();
+            Assert.Matches(Clock, time);
+            Assert.True(ninja.Shows(time));
         }
 
         [Fact]
