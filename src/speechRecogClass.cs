@@ -421,17 +421,24 @@ namespace Speech_Recog_Test
         public void handleWeather(string sayString)
         {
             WeatherReader weatherThing = new WeatherReader();
-            //test if tomorrow
-            if (sayString.Contains("tomorrow"))
+            try
             {
-                say(weatherThing.getWeatherTomorrow(Properties.Settings.Default.WeatherCity));
+                //test if tomorrow
+                if (sayString.Contains("tomorrow"))
+                {
+                    say(weatherThing.getWeatherTomorrow(Properties.Settings.Default.WeatherCity));
+                }
+                
+                else
+                {
+
+
+                    say(weatherThing.getWeather(Properties.Settings.Default.WeatherCity));
+                }
             }
-            
-            else
+            catch // no city is set, or the weather service doesn't know it
             {
-
-
-                say(weatherThing.getWeather(Properties.Settings.Default.WeatherCity));
+                say("Sorry, I could not get the weather\n");
             }
         }
 

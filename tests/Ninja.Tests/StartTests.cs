@@ -94,6 +94,10 @@ namespace Ninja.Tests
                 Assert.Equal("What Can I do for you?", ninja.Spoken());
                 ninja.Say("what's it like outside");
                 Assert.Equal("Current Forcast for sydney: Sunny and 27 degrees Celsius  with 60% humidity", ninja.Spoken());
+
+                Settings.Default.WeatherCity = "";
+                ninja.Say("Ninja what is the weather like");
+                Assert.Equal("Sorry, I could not get the weather", ninja.Spoken());
             }
             finally
             {
