@@ -815,6 +815,12 @@ namespace Speech_Recog_Test
                                     }
                                 }
                             }
+                            else //"play all" or "playlist"
+                            {
+                                this.createPlaylist("everything", "everything");
+                                this.PlayPlaylist(); //Start playing the media
+                                say("Playing Everything");
+                            }
                         }
                     }
 

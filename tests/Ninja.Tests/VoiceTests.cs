@@ -118,6 +118,11 @@ namespace Ninja.Tests
             Assert.Equal(WhatKind, ninja.Spoken());
             ninja.Say("cancel");
             Assert.Equal("Cancelling action", ninja.Spoken());
+
+            ninja.Say("Ninja play music");
+            Assert.Equal(WhatKind, ninja.Spoken());
+            ninja.Say("play all");
+            Assert.Equal("Playing Everything", ninja.Spoken());
         }
 
         [Fact]
