@@ -665,7 +665,7 @@ namespace Speech_Recog_Test
                             {
 
 
-                                if (thatfeed.ElementAt(i).Id == thisfeed.ElementAt(0).Id)
+                                if (thisfeed.Any() && thatfeed.ElementAt(i).Id == thisfeed.ElementAt(0).Id)
                                 {
                                     break;
                                 }
