@@ -95,7 +95,7 @@ namespace Speech_Recog_Test
 
                 testoutput.AppendText("Loaded" + "\r\n" + " Speak: Ninja is listening" + "\n\n");
                 
-                if (getMaxVersion().CompareTo(getVersion()) > 0) //if your version is less then the lastest, offer the update.
+                if (new Version(getMaxVersion()).CompareTo(new Version(getVersion())) > 0) //if your version is less then the lastest, offer the update.
                 {
                     updateNinjaToolStripMenuItem.Enabled = true;
                     testoutput.AppendText("Your Ninja Version is: " + getVersion() + "\n");
