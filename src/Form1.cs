@@ -124,7 +124,7 @@ namespace Speech_Recog_Test
                 byte[] buf = new byte[8192];
 
                 HttpWebRequest request = (HttpWebRequest)
-                    WebRequest.Create("http://www.assistant-portal.example/ninjaLogin.php?username=" + hash(username) + "&password=" + hash(password) + "&name=" + Properties.Settings.Default.NinjaName);
+                    WebRequest.Create("http://www.assistant-portal.example/ninjaLogin.php?username=" + hash(username) + "&password=" + hash(password) + "&name=" + Uri.EscapeDataString(Properties.Settings.Default.NinjaName));
 
 
 
