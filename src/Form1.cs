@@ -701,6 +701,7 @@ namespace Speech_Recog_Test
         {
             SpeechSynthesizer synth = new SpeechSynthesizer();
             synth.Speak(sayThis);
+            synth.Dispose();
             
             Program.guiMessage = sayThis + "\n";
 

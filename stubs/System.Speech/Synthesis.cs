@@ -11,7 +11,7 @@ namespace System.Speech.Synthesis
     {
     }
 
-    public class SpeechSynthesizer
+    public class SpeechSynthesizer : IDisposable
     {
         public int Rate { get; set; }
         public int Volume { get; set; }
@@ -43,6 +43,11 @@ namespace System.Speech.Synthesis
 
         /// <summary>Nothing is ever queued: each text is written as soon as it is given.</summary>
         public void SpeakAsyncCancelAll()
+        {
+        }
+
+        /// <summary>The terminal holds nothing to release.</summary>
+        public void Dispose()
         {
         }
     }
