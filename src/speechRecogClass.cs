@@ -1303,7 +1303,7 @@ namespace Speech_Recog_Test
                 for (int k = 0; k < i; k++)
                 {
                     // Empty texts are dropped because Choices is built from this array; count may
-                    // end below i, and the trailing slots of disPhraseString then stay null.
+                    // end below i, and only the first count slots are used.
                     if (phraseStrings[k] != "")
                     {
                         disPhraseString[count] = phraseStrings[k];
@@ -1317,7 +1317,7 @@ namespace Speech_Recog_Test
 
 
 
-                    Choices phrasesChoices = new Choices(disPhraseString);
+                    Choices phrasesChoices = new Choices(disPhraseString.Take(count).ToArray());
 
                     phrasesGrammarBuilder.Append(phrasesChoices);
 
