@@ -1446,13 +1446,11 @@ namespace Speech_Recog_Test
         }
         public void MediaPlaySpecific(string type)
         {
-            // The literal "type" matches no branch in MediaGetSpecific, so genres are always
-            // listed regardless of the argument.
-            string decompiledString = decompileStringArrayIntoString(speechRecogClass.MediaGetSpecific("type"));
+            string decompiledString = decompileStringArrayIntoString(speechRecogClass.MediaGetSpecific(type));
             say("Which " + type + " should I play?" + decompiledString);
 
             RecognitionResult sayThis = loadGrammar("genreGrammar", 4);
-            if (type == null) //if no answer set content to everything
+            if (sayThis != null) //play the answer, if there is one
             {
 
                 say("Playing " + sayThis.Text);
