@@ -427,8 +427,10 @@ namespace Speech_Recog_Test
 
             string returnString;
             WebResponse response = request.GetResponse();
+            string replyXml = new StreamReader(response.GetResponseStream()).ReadToEnd();
+            response.Close(); //closed before parsing, since a city the service doesn't know fails the parse
 
-            XmlReader reader = XmlReader.Create(response.GetResponseStream());
+            XmlReader reader = XmlReader.Create(new StringReader(replyXml));
 
 
 
@@ -480,7 +482,6 @@ namespace Speech_Recog_Test
             humidity = humidity.Substring(26);
             humidity = humidity.Replace("\" />", "");
             returnString = returnString + " with " + humidity + " humidity";
-            response.Close();
 
 
 
@@ -513,8 +514,10 @@ namespace Speech_Recog_Test
 
             string returnString;
             WebResponse response = request.GetResponse();
+            string replyXml = new StreamReader(response.GetResponseStream()).ReadToEnd();
+            response.Close(); //closed before parsing, since a city the service doesn't know fails the parse
 
-            XmlReader reader = XmlReader.Create(response.GetResponseStream());
+            XmlReader reader = XmlReader.Create(new StringReader(replyXml));
 
 
 
@@ -567,7 +570,6 @@ namespace Speech_Recog_Test
                 int high_c = Convert.ToInt32(high);
                 returnString = returnString + " with a low of " + low_c.ToString() + " and a high of " + high_c.ToString() + " degrees Fahrenheit\n";
             }
-            response.Close();
 
 
 

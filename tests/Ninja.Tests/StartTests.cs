@@ -95,9 +95,13 @@ namespace Ninja.Tests
                 ninja.Say("what's it like outside");
                 Assert.Equal("Current Forcast for sydney: Sunny and 27 degrees Celsius  with 60% humidity", ninja.Spoken());
 
+                // Mono keeps two connections to the server, and a reply left open holds one: the third ask would hang.
                 Settings.Default.WeatherCity = "";
-                ninja.Say("Ninja what is the weather like");
-                Assert.Equal("Sorry, I could not get the weather", ninja.Spoken());
+                for (int ask = 0; ask < 3; ask++)
+                {
+                    ninja.Say("Ninja what is the weather like");
+                    Assert.Equal("Sorry, I could not get the weather", ninja.Spoken());
+                }
             }
             finally
             {
