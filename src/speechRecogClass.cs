@@ -42,10 +42,10 @@ namespace Speech_Recog_Test
 
                     StringBuilder sb = new StringBuilder();
                     byte[] byteArray = new byte[8192];
-                    HttpWebRequest asdf = (HttpWebRequest)WebRequest.Create("http://www.assistant-messages.example/getad.php");
-                    System.Net.HttpWebResponse sdfg = (HttpWebResponse)asdf.GetResponse();
+                    HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://www.assistant-messages.example/getad.php");
+                    HttpWebResponse response = (HttpWebResponse)request.GetResponse();
 
-                    Stream st = sdfg.GetResponseStream();
+                    Stream resStream = response.GetResponseStream();
 
                     string tmpString = null;
 
@@ -56,7 +56,7 @@ namespace Speech_Recog_Test
                     // '?'.
                     do
                     {
-                        count = st.Read(byteArray, 0, byteArray.Length);
+                        count = resStream.Read(byteArray, 0, byteArray.Length);
                         if (count != 0)
                         {
                             tmpString = Encoding.ASCII.GetString(byteArray, 0, count);
@@ -65,7 +65,7 @@ namespace Speech_Recog_Test
                     } while (count > 0);
 
                     string result = sb.ToString();
-                    sdfg.Close();
+                    response.Close();
 
                     say(result);
                     
