@@ -1238,7 +1238,6 @@ namespace Speech_Recog_Test
         /// </summary>
         static void recognizer_SpeechRecognitionRejected(object sender, SpeechRecognitionRejectedEventArgs e)
         {
-            speechRecogClass userForm = new speechRecogClass();
             // Slot 0 is never written: index is incremented before each store, so alternates land
             // at 1..Count and phraseBook[0] stays null. Readers must skip nulls, as
             // disambiguiatePhrases does.
@@ -1263,24 +1262,24 @@ namespace Speech_Recog_Test
         /// </summary>
         static RecognitionResult disambiguiatePhrases(RecognizedPhrase[] phrases, string grammarName)
         {
-            speechRecogClass userForm = new speechRecogClass();
+            speechRecogClass speechRecogEngine = new speechRecogClass();
             if ((grammarName == "genreGrammar") || (grammarName == "albumGrammar") || (grammarName == "artistGrammar") || grammarName == "actionGrammar")
             {
                 if (grammarName == "genreGrammar")
                 {
-                    userForm.say("Sorry I missed what you said, please repeat the genre you want to hear");
+                    speechRecogEngine.say("Sorry I missed what you said, please repeat the genre you want to hear");
                 }
                 else if (grammarName == "albumGrammar")
                 {
-                    userForm.say("Sorry I missed what you said, please repeat the album you want to hear");
+                    speechRecogEngine.say("Sorry I missed what you said, please repeat the album you want to hear");
                 }
                 else if (grammarName == "artistGrammar")
                 {
-                    userForm.say("Sorry I missed what you said, please repeat the artist you want to hear");
+                    speechRecogEngine.say("Sorry I missed what you said, please repeat the artist you want to hear");
                 }
                 else if (grammarName == "actionGrammar")
                 {
-                    userForm.say("Sorry I missed what you said, please repeat what you just said");
+                    speechRecogEngine.say("Sorry I missed what you said, please repeat what you just said");
                 }
                 //Load the grammar for the alternate phrases
                 GrammarBuilder phrasesGrammarBuilder = new GrammarBuilder();
@@ -1341,13 +1340,13 @@ namespace Speech_Recog_Test
                     Program.phraseBook = null;
                     if (disambiguated == null)
                     {
-                        userForm.say("Sorry I could not understand what you said");
+                        speechRecogEngine.say("Sorry I could not understand what you said");
                     }
                     return disambiguated;
                 }
                 else
                 {
-                    userForm.say("Sorry I could not understand what you said");
+                    speechRecogEngine.say("Sorry I could not understand what you said");
                     Program.phraseBook = null;
                     return null;
                 }
@@ -1365,13 +1364,13 @@ namespace Speech_Recog_Test
         /// </summary>
         static void recognizer_SpeechRecognized(object sender, SpeechRecognizedEventArgs e)
         {
-            speechRecogClass userForm = new speechRecogClass();
-            userForm.say("Speech recognised: " + e.Result.Text);
-            userForm.say("Speech confidence: " + e.Result.Confidence);
+            speechRecogClass speechRecogEngine = new speechRecogClass();
+            speechRecogEngine.say("Speech recognised: " + e.Result.Text);
+            speechRecogEngine.say("Speech confidence: " + e.Result.Confidence);
             foreach (RecognizedPhrase phrase in e.Result.Alternates)
             {
-                userForm.say("    Phrase: " + phrase.Text);
-                userForm.say("    Confidence score: " + phrase.Confidence);
+                speechRecogEngine.say("    Phrase: " + phrase.Text);
+                speechRecogEngine.say("    Confidence score: " + phrase.Confidence);
             }
         }
 
