@@ -1434,7 +1434,7 @@ namespace Speech_Recog_Test
         /// Joins the items with ", " after each one, so the result ends in ", " and is "" for an
         /// empty array.
         /// </summary>
-        public string decompileStringArrayIntoString(string[] array)
+        public string joinStringArrayIntoString(string[] array)
         {
             string returnString = "";
             for (int i = 0; i < array.Count(); i++)
@@ -1445,8 +1445,8 @@ namespace Speech_Recog_Test
         }
         public void MediaPlaySpecific(string type)
         {
-            string decompiledString = decompileStringArrayIntoString(speechRecogClass.MediaGetSpecific(type));
-            say("Which " + type + " should I play?" + decompiledString);
+            string joinedString = joinStringArrayIntoString(speechRecogClass.MediaGetSpecific(type));
+            say("Which " + type + " should I play?" + joinedString);
 
             RecognitionResult sayThis = loadGrammar("genreGrammar", 4);
             if (sayThis != null) //play the answer, if there is one
