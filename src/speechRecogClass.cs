@@ -1412,17 +1412,17 @@ namespace Speech_Recog_Test
             //show user what is being said
             Program.guiMessage = sayThis + "\n";
 
-            Form1 q;
+            Form1 formOpen;
             // The main window is found among the open forms, so its text is refreshed even when
             // another window has the focus.
-            q = Application.OpenForms.OfType<Form1>().FirstOrDefault();
-            if (q != null)
+            formOpen = Application.OpenForms.OfType<Form1>().FirstOrDefault();
+            if (formOpen != null)
             {
                 // updateGui is only invoked when the call comes from a thread other than the
                 // control's owner.
-                if (q.testoutput.InvokeRequired)
+                if (formOpen.testoutput.InvokeRequired)
                 {
-                    q.testoutput.Invoke(new MethodInvoker(q.updateGui));
+                    formOpen.testoutput.Invoke(new MethodInvoker(formOpen.updateGui));
                 }
             }
             return sayThis;
