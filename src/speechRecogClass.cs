@@ -420,20 +420,20 @@ namespace Speech_Recog_Test
 
         public void handleWeather(string sayString)
         {
-            WeatherReader weatherThing = new WeatherReader();
+            WeatherReader weather = new WeatherReader();
             try
             {
                 //test if tomorrow
                 if (sayString.Contains("tomorrow"))
                 {
-                    say(weatherThing.getWeatherTomorrow(Properties.Settings.Default.WeatherCity));
+                    say(weather.getWeatherTomorrow(Properties.Settings.Default.WeatherCity));
                 }
                 
                 else
                 {
 
 
-                    say(weatherThing.getWeather(Properties.Settings.Default.WeatherCity));
+                    say(weather.getWeather(Properties.Settings.Default.WeatherCity));
                 }
             }
             catch // no city is set, or the weather service doesn't know it
