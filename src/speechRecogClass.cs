@@ -1058,17 +1058,17 @@ namespace Speech_Recog_Test
             GrammarBuilder mediaSpecificGrammarBuilder = new GrammarBuilder();
 
             int i = 0;
-            string[] genreArray = MediaGetSpecific(specific);
+            string[] specificArray = MediaGetSpecific(specific);
 
             //Add the media values to choices object
             Choices mediaSpecificChoices = new Choices();
             // Empty attribute values are skipped because Choices cannot take an empty phrase;
             // "cancel" is always added, so the Choices is never empty.
-            for (i = 0; i < genreArray.Count(); i++)
+            for (i = 0; i < specificArray.Count(); i++)
             {
-                if (genreArray[i] != "")
+                if (specificArray[i] != "")
                 {
-                    mediaSpecificChoices.Add(new string[] { genreArray[i] });
+                    mediaSpecificChoices.Add(new string[] { specificArray[i] });
                 }
             }
 
