@@ -1085,17 +1085,17 @@ namespace Speech_Recog_Test
         }
         public static Grammar CreateConfirmGrammar()
         {
-            GrammarBuilder aiOn = new GrammarBuilder();
+            GrammarBuilder yesNo = new GrammarBuilder();
             //Choices with main commands
-            Choices aiOnChoices = new Choices(new string[] { "yes", "no", "affirmative", "negative", "yes i want to do this", "no i do not want to do this","no i dont want to do this" });
+            Choices yesNoChoices = new Choices(new string[] { "yes", "no", "affirmative", "negative", "yes i want to do this", "no i do not want to do this","no i dont want to do this" });
 
-            aiOn.Append(aiOnChoices);
+            yesNo.Append(yesNoChoices);
 
             // Return the new Grammar Rule
-            GrammarBuilder gbMedia = new GrammarBuilder(
-            new Choices(new GrammarBuilder[] { aiOn }));
+            GrammarBuilder gbYesNo = new GrammarBuilder(
+            new Choices(new GrammarBuilder[] { yesNo }));
 
-            return new Grammar(gbMedia) { Name = "YesNo Type Grammar" };
+            return new Grammar(gbYesNo) { Name = "YesNo Type Grammar" };
         }
 
         public static Grammar CreateMediaTypeGrammar()
