@@ -473,8 +473,8 @@ namespace Speech_Recog_Test
             }
             else
             {
-                int temp_c = Convert.ToInt32(temp_f);
-                returnString = returnString + temp_c.ToString() + " degrees Fahrenheit ";
+                int fahrenheit = Convert.ToInt32(temp_f);
+                returnString = returnString + fahrenheit.ToString() + " degrees Fahrenheit ";
             }
 
             reader.Read();
@@ -566,9 +566,9 @@ namespace Speech_Recog_Test
             }
             else
             {
-                int low_c = Convert.ToInt32(low);
-                int high_c = Convert.ToInt32(high);
-                returnString = returnString + " with a low of " + low_c.ToString() + " and a high of " + high_c.ToString() + " degrees Fahrenheit\n";
+                int low_f = Convert.ToInt32(low);
+                int high_f = Convert.ToInt32(high);
+                returnString = returnString + " with a low of " + low_f.ToString() + " and a high of " + high_f.ToString() + " degrees Fahrenheit\n";
             }
 
 
