@@ -630,13 +630,9 @@ namespace Speech_Recog_Test
         public SyndicationFeed getInitialFacebookRss()
         {
 
-            SyndicationFeed the = new SyndicationFeed();
-
-            GetRSS rssFeedGetter = new GetRSS();
-
-            the = rssFeedGetter.getRssFeed(facebookRSSString);
+            SyndicationFeed feed = getRssFeed(facebookRSSString);
             initialFacebookRssCalled = true;
-            return the;
+            return feed;
 
 
         }
@@ -652,9 +648,7 @@ namespace Speech_Recog_Test
                     //get everything
 
                     //facebook
-                    SyndicationFeed tempFeed = new SyndicationFeed();
-                    GetRSS rssFeedGetter = new GetRSS();
-                    tempFeed = rssFeedGetter.getRssFeed(facebookRSSString);
+                    SyndicationFeed tempFeed = getRssFeed(facebookRSSString);
 
                     if (tempFeed != facebookFeed)
                     {
