@@ -347,9 +347,8 @@ namespace Speech_Recog_Test
 
         private string sha1(string hashString)
         {
-            var x = hashString;
             var sha1 = System.Security.Cryptography.SHA1.Create();
-            var data = Encoding.ASCII.GetBytes(x);
+            var data = Encoding.ASCII.GetBytes(hashString);
             var hashedData = sha1.ComputeHash(data);
             var result = BitConverter.ToString(hashedData).Replace("-", "").ToLowerInvariant();
             return result;
