@@ -387,9 +387,6 @@ namespace Speech_Recog_Test
 
         private string getVersion()
         {
-            Version version = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
-
-            string x = "" + version.Major + "." + version.Minor + "." + version.Build + "." + version.Revision;
             return thisVersion;
         }
 
