@@ -552,7 +552,7 @@ namespace Speech_Recog_Test
             try
             {
                 Program.embeddedPlayer.settings.volume = Program.mediaPlayerVolume;
-                Program.embeddedPlayer.controls.play(); ;
+                Program.embeddedPlayer.controls.play();
             }
             catch
             {
