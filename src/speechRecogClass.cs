@@ -874,10 +874,6 @@ namespace Speech_Recog_Test
         /// </summary>
         public string PlayPlaylist()
         {
-            
-            Random rand = new Random();
-            int count = Program.myPlaylist.count;
-            int num = rand.Next(count);
 
             //Set the currentPlaylist to myPlaylist
             Program.embeddedPlayer.currentPlaylist = Program.myPlaylist;
@@ -891,9 +887,6 @@ namespace Speech_Recog_Test
             {
                 Thread.Sleep(1000);
                 Program.embeddedPlayer.settings.setMode("shuffle", true);
-            }
-            finally
-            {
             }
             Program.playMusic = true;
             //Play media
